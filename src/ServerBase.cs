@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Reflection;
+using PBB.Interface;
+
+namespace ServerBase
+{
+    class ServerBase
+    {
+        static void Main(string[] args)
+        {
+            // Only a non-null server enters the input loop; when GetServer fails, Main returns at
+            // once and the process ends.
+            IServer server = GetServer(args);
+            if (server != null)
+            {
+                while (true)
+                {
+                    // ReadLine returns null at end of input, which is not "exit", so the loop
+                    // keeps printing status.
+                    string str = Console.ReadLine();
+                    if (str == "exit")
+                    {
+                        server.Stop();
+                        break;
+                    }
+                    Console.WriteLine(server.GetDetailMessage());
+                }
+            }
+
+        }
+        
+        
+        /// <summary>
+        /// 获取服务器实例
+        /// </summary> 
+        /// <param name="mes">启动参数</param>
+        private static IServer GetServer(string[] mes)
+        {
+            try
+            {
+                // Arguments: 0 name, 1 assembly path, 2 type name, 3 TCP port, 6 UDP port; 4, 5,
+                // 7, 8, 9 are integer options.
+                Assembly asm = Assembly.Load(File.ReadAllBytes(Path.GetFullPath(mes[1]))); //加载Server程序集
+                object n = Activator.CreateInstance(asm.GetType(mes[2]));//创建Server实例
+                IServer ss = (IServer)n;
+                ss.SetOption(mes[0], int.Parse(mes[4]), int.Parse(mes[5]), int.Parse(mes[7]), int.Parse(mes[8]), int.Parse(mes[9]));
+                ss.StartTcp(int.Parse(mes[3]));
+                ss.StartUdp(int.Parse(mes[6]));
+                return ss;
+            }
+            catch (Exception e)
+            {
+                // Any failure lands here, including fewer than ten arguments, a bad integer or a
+                // missing type.
+                Console.WriteLine("创建{0}失败", mes[0]);
+                Console.WriteLine(e.Message);
+                return null;
+            }
+        }
+    }
+}
