@@ -16,10 +16,8 @@ namespace ServerBase
             {
                 while (true)
                 {
-                    // ReadLine returns null at end of input, which is not "exit", so the loop
-                    // keeps printing status.
                     string str = Console.ReadLine();
-                    if (str == "exit")
+                    if (str == "exit" || str == null)
                     {
                         server.Stop();
                         break;

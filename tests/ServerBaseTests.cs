@@ -22,6 +22,7 @@ public class ServerBaseTests
     {
         string status = "demo tcp 127.0.0.1:47101 udp 127.0.0.1:47102 options 1,2,3,4,5";
         Assert.Equal(new[] { status, status }, Run("Stubs.StubServer", "\nstatus\nexit\nmore\n"));
+        Assert.Equal(new[] { status }, Run("Stubs.StubServer", "status\n"));
     }
 
     [Fact]
