@@ -51,7 +51,7 @@ namespace ServerBase
             {
                 // Any failure lands here, including fewer than ten arguments, a bad integer or a
                 // missing type.
-                Console.WriteLine("创建{0}失败", mes[0]);
+                Console.WriteLine("创建{0}失败", mes.Length > 0 ? mes[0] : "");
                 Console.WriteLine(e.Message);
                 return null;
             }
