@@ -40,12 +40,12 @@ namespace ServerBase
                 // Arguments: 0 name, 1 assembly path, 2 type name, 3 TCP port, 6 UDP port; 4, 5,
                 // 7, 8, 9 are integer options.
                 Assembly asm = Assembly.Load(File.ReadAllBytes(Path.GetFullPath(mes[1]))); //加载Server程序集
-                object n = Activator.CreateInstance(asm.GetType(mes[2]));//创建Server实例
-                IServer ss = (IServer)n;
-                ss.SetOption(mes[0], int.Parse(mes[4]), int.Parse(mes[5]), int.Parse(mes[7]), int.Parse(mes[8]), int.Parse(mes[9]));
-                ss.StartTcp(int.Parse(mes[3]));
-                ss.StartUdp(int.Parse(mes[6]));
-                return ss;
+                object instance = Activator.CreateInstance(asm.GetType(mes[2]));//创建Server实例
+                IServer server = (IServer)instance;
+                server.SetOption(mes[0], int.Parse(mes[4]), int.Parse(mes[5]), int.Parse(mes[7]), int.Parse(mes[8]), int.Parse(mes[9]));
+                server.StartTcp(int.Parse(mes[3]));
+                server.StartUdp(int.Parse(mes[6]));
+                return server;
             }
             catch (Exception e)
             {
