@@ -32,26 +32,26 @@ namespace ServerBase
         /// <summary>
         /// 获取服务器实例
         /// </summary> 
-        /// <param name="mes">启动参数</param>
-        private static IServer GetServer(string[] mes)
+        /// <param name="args">启动参数</param>
+        private static IServer GetServer(string[] args)
         {
             try
             {
                 // Arguments: 0 name, 1 assembly path, 2 type name, 3 TCP port, 6 UDP port; 4, 5,
                 // 7, 8, 9 are integer options.
-                Assembly asm = Assembly.Load(File.ReadAllBytes(Path.GetFullPath(mes[1]))); //加载Server程序集
-                object instance = Activator.CreateInstance(asm.GetType(mes[2]));//创建Server实例
+                Assembly asm = Assembly.Load(File.ReadAllBytes(Path.GetFullPath(args[1]))); //加载Server程序集
+                object instance = Activator.CreateInstance(asm.GetType(args[2]));//创建Server实例
                 IServer server = (IServer)instance;
-                server.SetOption(mes[0], int.Parse(mes[4]), int.Parse(mes[5]), int.Parse(mes[7]), int.Parse(mes[8]), int.Parse(mes[9]));
-                server.StartTcp(int.Parse(mes[3]));
-                server.StartUdp(int.Parse(mes[6]));
+                server.SetOption(args[0], int.Parse(args[4]), int.Parse(args[5]), int.Parse(args[7]), int.Parse(args[8]), int.Parse(args[9]));
+                server.StartTcp(int.Parse(args[3]));
+                server.StartUdp(int.Parse(args[6]));
                 return server;
             }
             catch (Exception e)
             {
                 // Any failure lands here, including fewer than ten arguments, a bad integer or a
                 // missing type.
-                Console.WriteLine("创建{0}失败", mes.Length > 0 ? mes[0] : "");
+                Console.WriteLine("创建{0}失败", args.Length > 0 ? args[0] : "");
                 Console.WriteLine(e.Message);
                 return null;
             }
